@@ -169,7 +169,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
                     // 4 at index 4 gives ID bytes 5..8.
                     ListViewItem newItem = new ListViewItem(new string[] { strCard[j], BitConverter.ToString(Buffer,(int)dwIndex + 1,Buffer[dwIndex])  });
                     listViewScan.Items.Add(newItem);
-                    dwIndex += Buffer[dwIndex];
+                    dwIndex += Buffer[dwIndex] + 1u;
                 }
             }
             CloseReader(hReader);
@@ -207,7 +207,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
                     for (uint i = 0; i < nNbCards; i++)
                     {
                         comboReadCard.Items.Add(BitConverter.ToString(Buffer, (int)dwIndex + 1, Buffer[dwIndex]));
-                        dwIndex += Buffer[dwIndex];
+                        dwIndex += Buffer[dwIndex] + 1u;
                     }
                 }
 
@@ -293,6 +293,10 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
                     nError = (EERROR)SetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_SELECT_FILE, Buffer, (uint)(SettingsValues2.Length * sizeof(UInt32)));
                     if (nError == EERROR.ER_OK)
                     {
+                        for (int i = 0; i < dwCount; i++)
+                        {
+                            Buffer[i] = Convert.ToByte(comboReadData.Text, 16);
+                        }
                         nError = (EERROR)WriteData(hReader, 1, Buffer, dwCount);
                         if (nError != EERROR.ER_OK)
                         {
