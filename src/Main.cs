@@ -87,7 +87,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             // handle is kept between clicks.
             IntPtr hReader = OpenReader(1);            
 
-            // One 200-byte buffer serves every query, and the whole buffer is decoded each time.
+            // One 200-byte buffer serves every query, and only the dwCount bytes it reports are decoded.
             byte[] Buffer = new byte[200];
             uint dwCount = 200;
 
@@ -95,30 +95,30 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
 
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_READER_TYPE, Buffer, ref dwCount);
             ASCIIEncoding x = new ASCIIEncoding();
-            textInfoReaderType.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoReaderType.Text = x.GetString(Buffer, 0, (int)dwCount);
 
             // dwCount is passed by ref and can be changed by the call, so it is reset to the full
             // 200 before each query.
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_HARDWARE_REV, Buffer, ref dwCount);
-            textInfoHarwareRev.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoHarwareRev.Text = x.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_POWER, Buffer, ref dwCount);
-            textInfoPower.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoPower.Text = x.GetString(Buffer, 0, (int)dwCount);
 
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_BOOT_LOADER, Buffer, ref dwCount);
-            textInfoBootLoader.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoBootLoader.Text = x.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_FIRMWARE, Buffer, ref dwCount);
-            textInfoFirware.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoFirware.Text = x.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_CRYPT_MODE, Buffer, ref dwCount);
-            textInfoCryptMode.Text = x.GetString(Buffer, 0, Buffer.Length);
+            textInfoCryptMode.Text = x.GetString(Buffer, 0, (int)dwCount);
 
 
             CloseReader(hReader);
@@ -157,7 +157,9 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
                 // The card type goes in as the first 4 bytes (little-endian); the same buffer
                 // carries the result back.
                 BitConverter.GetBytes (j).CopyTo (Buffer, 0); 
-                GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_CARD, Buffer, ref dwCount);
+                // A type whose query fails adds no entries.
+                if (GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_CARD, Buffer, ref dwCount) != (uint)EERROR.ER_OK)
+                    continue;
 
                 UInt32[] arrValues = new uint[1];
                 System.Buffer.BlockCopy(Buffer, 0, arrValues, 0, 1);

@@ -84,6 +84,15 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO.Tests
         }
 
         [Test]
+        public void ScanWithNoReaderListsNothing()
+        {
+            Open(Cards);
+            Environment.SetEnvironmentVariable("READER_FIELD", fieldPath + ".missing");
+            Click("tabPageScan", "buttonScan");
+            Assert.AreEqual(0, Find<ListView>("listViewScan").Items.Count);
+        }
+
+        [Test]
         public void GetCardListsIdsAndSelectsFirst()
         {
             Open(Cards);
