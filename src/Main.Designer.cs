@@ -20,7 +20,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             this.btnInfoOk = new System.Windows.Forms.Button();
             this.labelInfoReaderType = new System.Windows.Forms.Label();
             this.textInfoReaderType = new System.Windows.Forms.TextBox();
-            this.tabPage = new System.Windows.Forms.TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPageInfo = new System.Windows.Forms.TabPage();
             this.tabPageScan = new System.Windows.Forms.TabPage();
             this.labelInfoHardwareRev = new System.Windows.Forms.Label();
@@ -46,7 +46,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             this.buttonReadRead = new System.Windows.Forms.Button();
             this.buttonReadWrite = new System.Windows.Forms.Button();
             this.comboReadData = new System.Windows.Forms.ComboBox();
-            this.tabPage.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.tabPageInfo.SuspendLayout();
             this.tabPageScan.SuspendLayout();
             this.tabPageReadWrite.SuspendLayout();
@@ -76,16 +76,16 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             this.textInfoReaderType.Size = new System.Drawing.Size(100, 21);
             this.textInfoReaderType.TabIndex = 2;
             // 
-            // tabPage
+            // tabControl
             // 
-            this.tabPage.Controls.Add(this.tabPageInfo);
-            this.tabPage.Controls.Add(this.tabPageScan);
-            this.tabPage.Controls.Add(this.tabPageReadWrite);
-            this.tabPage.Location = new System.Drawing.Point(0, 0);
-            this.tabPage.Name = "tabPage";
-            this.tabPage.SelectedIndex = 0;
-            this.tabPage.Size = new System.Drawing.Size(240, 268);
-            this.tabPage.TabIndex = 3;
+            this.tabControl.Controls.Add(this.tabPageInfo);
+            this.tabControl.Controls.Add(this.tabPageScan);
+            this.tabControl.Controls.Add(this.tabPageReadWrite);
+            this.tabControl.Location = new System.Drawing.Point(0, 0);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(240, 268);
+            this.tabControl.TabIndex = 3;
             // 
             // tabPageInfo
             // 
@@ -302,13 +302,13 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 268);
-            this.Controls.Add(this.tabPage);
+            this.Controls.Add(this.tabControl);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Menu = this.mainMenu1;
             this.Name = "Main";
             this.Text = "MelnoVio Legic demo";
             this.Load += new System.EventHandler(this.Main_Load);
-            this.tabPage.ResumeLayout(false);
+            this.tabControl.ResumeLayout(false);
             this.tabPageInfo.ResumeLayout(false);
             this.tabPageScan.ResumeLayout(false);
             this.tabPageReadWrite.ResumeLayout(false);
@@ -320,7 +320,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
         private System.Windows.Forms.Button btnInfoOk;
         private System.Windows.Forms.Label labelInfoReaderType;
         private System.Windows.Forms.TextBox textInfoReaderType;
-        private System.Windows.Forms.TabControl tabPage;
+        private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tabPageInfo;
         private System.Windows.Forms.TabPage tabPageScan;
         private System.Windows.Forms.TextBox textInfoHarwareRev;

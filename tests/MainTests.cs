@@ -46,7 +46,7 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO.Tests
 
         private void Click(string tab, string button)
         {
-            Find<TabControl>("tabPage").SelectedTab = Find<TabPage>(tab);
+            Find<TabControl>("tabControl").SelectedTab = Find<TabPage>(tab);
             Find<Button>(button).PerformClick();
         }
 
