@@ -94,31 +94,31 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             uint nError = (uint)EERROR.ER_OK;
 
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_READER_TYPE, Buffer, ref dwCount);
-            ASCIIEncoding x = new ASCIIEncoding();
-            textInfoReaderType.Text = x.GetString(Buffer, 0, (int)dwCount);
+            ASCIIEncoding ascii = new ASCIIEncoding();
+            textInfoReaderType.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
             // dwCount is passed by ref and can be changed by the call, so it is reset to the full
             // 200 before each query.
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_HARDWARE_REV, Buffer, ref dwCount);
-            textInfoHarwareRev.Text = x.GetString(Buffer, 0, (int)dwCount);
+            textInfoHarwareRev.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_POWER, Buffer, ref dwCount);
-            textInfoPower.Text = x.GetString(Buffer, 0, (int)dwCount);
+            textInfoPower.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_BOOT_LOADER, Buffer, ref dwCount);
-            textInfoBootLoader.Text = x.GetString(Buffer, 0, (int)dwCount);
+            textInfoBootLoader.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_FIRMWARE, Buffer, ref dwCount);
-            textInfoFirware.Text = x.GetString(Buffer, 0, (int)dwCount);
+            textInfoFirware.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
             dwCount = 200;
             nError = GetReaderCaps(hReader, (uint)EREADER_FEATURE.ERD_CRYPT_MODE, Buffer, ref dwCount);
-            textInfoCryptMode.Text = x.GetString(Buffer, 0, (int)dwCount);
+            textInfoCryptMode.Text = ascii.GetString(Buffer, 0, (int)dwCount);
 
 
             CloseReader(hReader);
