@@ -87,7 +87,8 @@ namespace R_HH_M3O_LEG42_USB_SDK.NET_DEMO
             // handle is kept between clicks.
             IntPtr hReader = OpenReader(1);            
 
-            // One 200-byte buffer serves every query, and only the dwCount bytes each query reports are decoded.
+            // One 200-byte buffer serves every query, and only the dwCount bytes each query reports
+            // are decoded.
             byte[] Buffer = new byte[200];
             uint dwCount = 200;
 
